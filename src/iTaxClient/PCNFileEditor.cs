@@ -185,7 +185,7 @@ public partial class PCNFileEditor : Form
                 PCNFile loadedPcn = new(File.Open(loadFilesDialog.PCNFilePath, FileMode.Open), null);
 
                 // Read the optional csv file into a base64 string
-                string? csvB64 = Path.Exists(loadFilesDialog.CSVFilePath)
+                string? csvB64 = File.Exists(loadFilesDialog.CSVFilePath)
                     ? Convert.ToBase64String(File.ReadAllBytes(loadFilesDialog.CSVFilePath))
                     : null;
 
@@ -248,7 +248,7 @@ public partial class PCNFileEditor : Form
                     ) ==  DialogResult.Yes)
                 {
                     // confirm the user knows what he's doing!
-                    int confirmationCode = Random.Shared.Next(10, 99);
+                    int confirmationCode = new Random().Next(10, 99);
                     string? confirmationInput = Microsoft.VisualBasic.Interaction
                         .InputBox(Prompt: "Please type the number " + confirmationCode.ToString() + " to confirm", Title: "Confirmation");
                     if (string.IsNullOrWhiteSpace(confirmationInput) || !int.TryParse(confirmationInput, out int userConfirmationCode) || userConfirmationCode != confirmationCode)
@@ -259,7 +259,7 @@ public partial class PCNFileEditor : Form
                     return;
                 }
             }
-            var bis = from p in pcn.Skip(1).SkipLast(1).Cast<PCNTransaction>()
+            var bis = from p in pcn.Skip(1).Take(pcn.Count - 2).Cast<PCNTransaction>()
                       group p by p.ConfirmationNumber into g
                       where g.Key > 0 && g.Count() > 1
                       select new { ConfirmationNumber = g.Key, Transactions = g };

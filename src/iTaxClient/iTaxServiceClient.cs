@@ -60,7 +60,7 @@ namespace iTaxClient
 
             HttpResponseMessage response = await httpClient.GetAsync("/auth/users");
             response.EnsureSuccessStatusCode();
-            var stream = response.Content.ReadAsStream();
+            var stream = await response.Content.ReadAsStreamAsync();
             var options = new JsonSerializerOptions();
             options.PropertyNameCaseInsensitive = true;
             return JsonSerializer.Deserialize<AppUser[]>(stream, options) ?? Array.Empty<AppUser>();

@@ -1,0 +1,8 @@
+namespace iTaxClient
+{
+    public class InvoiceDetails
+    {
+        public string IssuerVatNumber = string.Empty;
+        public string ReceiverVatNumber = string.Empty;
+    }
+}

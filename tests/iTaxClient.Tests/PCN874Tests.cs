@@ -1,0 +1,39 @@
+using System.IO;
+using System.Text;
+using Xunit;
+
+namespace iTaxClient.Tests
+{
+    [Collection("iTaxer")]
+    public class PCN874Tests
+    {
+        public PCN874Tests(ITaxerServer server)
+        {
+            server.Use();
+        }
+
+        [Fact]
+        public async Task PackagesComeBackFilledAndMergedWithTheRestIncomplete()
+        {
+            // 150 transactions: the first two are invoices of invoices.json, 3 to 60 are in the CSV, 61 to 150 are unknown
+            var lines = new List<string> { "O514000001202611", PCNFileTests.Line("T", "516111111", 1001), PCNFileTests.Line("T", "517222222", 2002) };
+            lines.AddRange(Enumerable.Range(3, 148).Select(i => PCNFileTests.Line("T", (520000000 + i).ToString(), 5000 + i)));
+            lines.Add("X514000001");
+            var csv = "VatNumber,ReferenceNumber,ConfirmationNumber\n" + string.Join("\n", Enumerable.Range(3, 58).Select(i => $"{520000000 + i},{5000 + i},{300000000 + i}"));
+
+            // as PCNFileEditor.btnLoadPCN_Click does
+            var results = new List<PCNFile>();
+            foreach (var package in PCNFileTests.Read(lines).SubFiles(100))
+            {
+                results.Add(await iTaxService.PCNUpdate(package, Convert.ToBase64String(Encoding.UTF8.GetBytes(csv))));
+            }
+            var pcn = PCNFile.Merge(results);
+
+            Assert.Equal(152, pcn.Count);
+            Assert.Equal(new[] { 100200301, 100200304, 300000003 }, pcn.Transactions.Take(3).Select(t => t.ConfirmationNumber));
+            Assert.Equal(300000060, pcn.Transactions.ElementAt(59).ConfirmationNumber);
+            Assert.Equal(Enumerable.Range(5061, 90).Select(r => r.ToString()), pcn.Incomplete.Select(t => t.ReferenceNumber));
+            Assert.All(pcn.Incomplete, t => Assert.Equal(0, t.ConfirmationNumber));
+        }
+    }
+}
