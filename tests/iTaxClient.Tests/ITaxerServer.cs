@@ -7,7 +7,8 @@ using Xunit;
 namespace iTaxClient.Tests
 {
     /// <summary>
-    /// Starts the iTaxer stand-in (stubs/iTaxer) on 127.0.0.2 and points Config at it, with stubs/browser first on PATH.
+    /// Starts the iTaxer stand-in (stubs/iTaxer) on 127.0.0.2 and points Config at it, with stubs/browser first on PATH
+    /// and the settings file in a folder of the test run's own.
     /// </summary>
     public sealed class ITaxerServer : IDisposable
     {
@@ -18,6 +19,7 @@ namespace iTaxClient.Tests
         static ITaxerServer()
         {
             Environment.SetEnvironmentVariable("PATH", Path.Combine(Root, "stubs", "browser") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "iTaxClient.Tests"));
         }
 
         public ITaxerServer() : this("")
