@@ -169,6 +169,7 @@ public partial class PCNFileEditor : Form
             {
                 dgvPCN.ClearSelection();
                 xCell.Selected = true;
+                dgvPCN.CurrentCell = xCell;
             }
         }
     }

@@ -35,5 +35,25 @@ namespace iTaxClient.Tests
             Assert.Equal(Enumerable.Range(5061, 90).Select(r => r.ToString()), pcn.Incomplete.Select(t => t.ReferenceNumber));
             Assert.All(pcn.Incomplete, t => Assert.Equal(0, t.ConfirmationNumber));
         }
+
+        [Fact]
+        public void FindNextGoesOnFromTheLastMatch()
+        {
+            using var editor = new PCNFileEditor();
+            editor.Show();
+            var grid = (DataGridView)editor.Controls["dgvPCN"];
+            foreach (var invoice in new[] { "5100", "4000", "5101" })
+                grid.Rows.Add(1, invoice, "20261101", "520000003 (T)", 100, 17, "");
+            var searchBox = (SearchBox)editor.Controls["searchBox1"];
+            searchBox.Visible = true;
+            searchBox.SearchText = "510";
+
+            ((Button)searchBox.Controls["btnFindNext"]).PerformClick();
+            var first = grid.CurrentCell;
+            ((Button)searchBox.Controls["btnFindNext"]).PerformClick();
+
+            Assert.NotEqual(first, grid.CurrentCell);
+            Assert.Equal(new[] { "5100", "5101" }, new[] { first, grid.CurrentCell }.Select(c => c.Value).OrderBy(v => v));
+        }
     }
 }
