@@ -353,6 +353,7 @@ public partial class PCNFileEditor : Form
         && dgvPCN.Rows[e.RowIndex].Tag is PCNTransaction pcnTransaction)
         {            
             string strConfNum = dgvPCN[dgvcConfNum.Index, e.RowIndex].Value?.ToString() ?? string.Empty;
+            pcnTransaction.Type = dgvPCN[dgvcVatNum.Index, e.RowIndex].Value.ToString().Substring(11, 1); // the type it was loaded with, shown as "VAT number (type)"
             if (strConfNum == "H")
             {
                 // H for exempt vat operations
@@ -366,6 +367,7 @@ public partial class PCNFileEditor : Form
             else
             {
                 dgvPCN[dgvcConfNum.Index, e.RowIndex].Value = string.Empty;               
+                pcnTransaction.ConfirmationNumber = 0;
             }
         }
     }

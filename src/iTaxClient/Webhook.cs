@@ -25,7 +25,7 @@ namespace iTaxClient
             try
             {
                 if (Environment.OSVersion.Platform == PlatformID.Win32NT)
-                    Process.Start(authUrl);
+                    Process.Start(new ProcessStartInfo(authUrl) { UseShellExecute = true });
                 else
                     Process.Start(new ProcessStartInfo("xdg-open", authUrl) { UseShellExecute = false });
 

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Reflection;
 using System.Text;
 using Xunit;
 
@@ -54,6 +55,32 @@ namespace iTaxClient.Tests
 
             Assert.NotEqual(first, grid.CurrentCell);
             Assert.Equal(new[] { "5100", "5101" }, new[] { first, grid.CurrentCell }.Select(c => c.Value).OrderBy(v => v));
+        }
+
+        [Fact]
+        public void AnEditedConfirmationNumberReplacesTheOldOneInTheRecord()
+        {
+            using var editor = new PCNFileEditor();
+            editor.Show();
+            var pcn = new PCNFile(PCNFileTests.Read(new[] { "O514000001202611", PCNFileTests.Line("T", "520000003", 5003), PCNFileTests.Line("T", "520000004", 5004), "X514000001" }), new[] { 1, 2 });
+            typeof(PCNFileEditor).GetField("pcn", BindingFlags.NonPublic | BindingFlags.Instance)!.SetValue(editor, pcn);
+            typeof(PCNFileEditor).GetMethod("populateDgvPCN", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(editor, null);
+            var grid = (DataGridView)editor.Controls["dgvPCN"];
+            void Type(int row, string text)
+            {
+                grid.CurrentCell = grid[6, row];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = text;
+                grid.EndEdit();
+            }
+
+            Type(0, "123456789");
+            Type(0, "12x"); // a mistype clears the cell
+            Type(1, "H");
+            Type(1, "777"); // a number after an H
+
+            Assert.Equal("", grid[6, 0].Value);
+            Assert.Equal(new[] { "T0", "T777" }, pcn.Transactions.Select(t => t.Type + t.ConfirmationNumber));
         }
     }
 }
