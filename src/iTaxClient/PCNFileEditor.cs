@@ -360,7 +360,7 @@ public partial class PCNFileEditor : Form
                 pcnTransaction.Type = "H";
                 pcnTransaction.ConfirmationNumber = 0;
             }
-            else if (int.TryParse(strConfNum, out int iConfNum))
+            else if (int.TryParse(strConfNum, out int iConfNum) && iConfNum > 0)
             {
                 pcnTransaction.ConfirmationNumber = iConfNum;
             }

@@ -62,7 +62,7 @@ namespace iTaxClient.Tests
         {
             using var editor = new PCNFileEditor();
             editor.Show();
-            var pcn = new PCNFile(PCNFileTests.Read(new[] { "O514000001202611", PCNFileTests.Line("T", "520000003", 5003), PCNFileTests.Line("T", "520000004", 5004), "X514000001" }), new[] { 1, 2 });
+            var pcn = new PCNFile(PCNFileTests.Read(new[] { "O514000001202611", PCNFileTests.Line("T", "520000003", 5003), PCNFileTests.Line("T", "520000004", 5004), PCNFileTests.Line("T", "520000005", 5005), "X514000001" }), new[] { 1, 2, 3 });
             typeof(PCNFileEditor).GetField("pcn", BindingFlags.NonPublic | BindingFlags.Instance)!.SetValue(editor, pcn);
             typeof(PCNFileEditor).GetMethod("populateDgvPCN", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(editor, null);
             var grid = (DataGridView)editor.Controls["dgvPCN"];
@@ -78,9 +78,11 @@ namespace iTaxClient.Tests
             Type(0, "12x"); // a mistype clears the cell
             Type(1, "H");
             Type(1, "777"); // a number after an H
+            Type(2, "-5"); // not a confirmation number: cleared, and Save can still read the record
 
             Assert.Equal("", grid[6, 0].Value);
-            Assert.Equal(new[] { "T0", "T777" }, pcn.Transactions.Select(t => t.Type + t.ConfirmationNumber));
+            Assert.Equal("", grid[6, 2].Value);
+            Assert.Equal(new[] { "T0", "T777", "T0" }, pcn.Transactions.Select(t => t.Type + t.ConfirmationNumber));
         }
     }
 }
