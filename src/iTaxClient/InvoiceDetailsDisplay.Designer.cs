@@ -30,10 +30,10 @@ namespace iTaxClient
         {
             DataGridViewCellStyle dataGridViewCellStyle2 = new DataGridViewCellStyle();
             grpUserInput = new GroupBox();
-            label1 = new Label();
+            lblIssuerVatNum = new Label();
             txtIssuerVatNum = new TextBox();
             txtCustomerVatNum = new TextBox();
-            lblIssuerVatNum = new Label();
+            lblCustomerVatNum = new Label();
             txtConfNum = new TextBox();
             lblConfNum = new Label();
             label2 = new Label();
@@ -47,10 +47,10 @@ namespace iTaxClient
             // grpUserInput
             // 
             grpUserInput.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            grpUserInput.Controls.Add(label1);
+            grpUserInput.Controls.Add(lblIssuerVatNum);
             grpUserInput.Controls.Add(txtIssuerVatNum);
             grpUserInput.Controls.Add(txtCustomerVatNum);
-            grpUserInput.Controls.Add(lblIssuerVatNum);
+            grpUserInput.Controls.Add(lblCustomerVatNum);
             grpUserInput.Controls.Add(txtConfNum);
             grpUserInput.Controls.Add(lblConfNum);
             grpUserInput.Location = new Point(12, 12);
@@ -60,14 +60,14 @@ namespace iTaxClient
             grpUserInput.TabStop = false;
             grpUserInput.Text = "Provided Information";
             // 
-            // label1
+            // lblIssuerVatNum
             // 
-            label1.AutoSize = true;
-            label1.Location = new Point(16, 81);
-            label1.Name = "label1";
-            label1.Size = new Size(109, 15);
-            label1.TabIndex = 14;
-            label1.Text = "Issuer VAT Number:";
+            lblIssuerVatNum.AutoSize = true;
+            lblIssuerVatNum.Location = new Point(16, 81);
+            lblIssuerVatNum.Name = "lblIssuerVatNum";
+            lblIssuerVatNum.Size = new Size(109, 15);
+            lblIssuerVatNum.TabIndex = 14;
+            lblIssuerVatNum.Text = "Issuer VAT Number:";
             // 
             // txtIssuerVatNum
             // 
@@ -87,14 +87,14 @@ namespace iTaxClient
             txtCustomerVatNum.Size = new Size(165, 23);
             txtCustomerVatNum.TabIndex = 12;
             // 
-            // lblIssuerVatNum
+            // lblCustomerVatNum
             // 
-            lblIssuerVatNum.AutoSize = true;
-            lblIssuerVatNum.Location = new Point(16, 53);
-            lblIssuerVatNum.Name = "lblIssuerVatNum";
-            lblIssuerVatNum.Size = new Size(131, 15);
-            lblIssuerVatNum.TabIndex = 11;
-            lblIssuerVatNum.Text = "Customer VAT Number:";
+            lblCustomerVatNum.AutoSize = true;
+            lblCustomerVatNum.Location = new Point(16, 53);
+            lblCustomerVatNum.Name = "lblCustomerVatNum";
+            lblCustomerVatNum.Size = new Size(131, 15);
+            lblCustomerVatNum.TabIndex = 11;
+            lblCustomerVatNum.Text = "Customer VAT Number:";
             // 
             // txtConfNum
             // 
@@ -188,10 +188,10 @@ namespace iTaxClient
 
         #endregion
         private GroupBox grpUserInput;
-        private Label label1;
+        private Label lblIssuerVatNum;
         private TextBox txtIssuerVatNum;
         private TextBox txtCustomerVatNum;
-        private Label lblIssuerVatNum;
+        private Label lblCustomerVatNum;
         private TextBox txtConfNum;
         private Label lblConfNum;
         private Label label2;
