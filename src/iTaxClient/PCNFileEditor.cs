@@ -124,7 +124,7 @@ public partial class PCNFileEditor : Form
         string searchText = searchBox.SearchText;
 
         int startRowIndex = dgvPCN.CurrentRow?.Index ?? -1; // Start from the next row
-        DataGridViewCell? xCell = null; // Cell in which text was found
+        DataGridViewCell? foundCell = null; // Cell in which text was found
 
         if (!string.IsNullOrEmpty(searchText))
         {
@@ -134,12 +134,12 @@ public partial class PCNFileEditor : Form
                 {
                     DataGridViewRow row = dgvPCN.Rows[(startRowIndex + 1 + i) % dgvPCN.Rows.Count]; // Wrap around the right index
                     if (row.Visible)
-                        xCell = row.Cells.Cast<DataGridViewCell>()
+                        foundCell = row.Cells.Cast<DataGridViewCell>()
                             .FirstOrDefault(cell => cell.ColumnIndex != dgvcEntryIndex.Index // Exclude the entry index column
                             && (cell.FormattedValue.ToString() ?? string.Empty)
                                 .Contains(searchText, StringComparison.OrdinalIgnoreCase));
 
-                    if (xCell is not null)
+                    if (foundCell is not null)
                         break;
                 }
             }
@@ -157,7 +157,7 @@ public partial class PCNFileEditor : Form
                         {
                             if ((row.Cells[c.Index].FormattedValue.ToString() ?? string.Empty).Contains(searchText))
                             {
-                                xCell = row.Cells[c.Index];
+                                foundCell = row.Cells[c.Index];
                                 break;
                             }
                         }
@@ -165,11 +165,11 @@ public partial class PCNFileEditor : Form
                 }
             }
 
-            if (xCell is not null)
+            if (foundCell is not null)
             {
                 dgvPCN.ClearSelection();
-                xCell.Selected = true;
-                dgvPCN.CurrentCell = xCell;
+                foundCell.Selected = true;
+                dgvPCN.CurrentCell = foundCell;
             }
         }
     }
@@ -260,17 +260,17 @@ public partial class PCNFileEditor : Form
                     return;
                 }
             }
-            var bis = from p in pcn.Skip(1).Take(pcn.Count - 2).Cast<PCNTransaction>()
-                      group p by p.ConfirmationNumber into g
-                      where g.Key > 0 && g.Count() > 1
-                      select new { ConfirmationNumber = g.Key, Transactions = g };
-            if (bis.Any())
+            var duplicates = from p in pcn.Skip(1).Take(pcn.Count - 2).Cast<PCNTransaction>()
+                             group p by p.ConfirmationNumber into g
+                             where g.Key > 0 && g.Count() > 1
+                             select new { ConfirmationNumber = g.Key, Transactions = g };
+            if (duplicates.Any())
             {
                 if (MessageBox.Show("There are multiple records in the PCN file containing the same confirmation number.\n"
                     + "For instance, the confirmation number "
-                    + bis.First().ConfirmationNumber.ToString() + " was found in "
-                    + string.Join(" and in ", bis.First().Transactions.Select(trns => trns.ReferenceNumber + " (" + trns.VatNumber + ")"))
-                    + "\nand " + (bis.Count() - 1).ToString() + " more such duplicates exists.\n\n"
+                    + duplicates.First().ConfirmationNumber.ToString() + " was found in "
+                    + string.Join(" and in ", duplicates.First().Transactions.Select(trns => trns.ReferenceNumber + " (" + trns.VatNumber + ")"))
+                    + "\nand " + (duplicates.Count() - 1).ToString() + " more such duplicates exists.\n\n"
                     + "Click <Yes> if you wish to save the pcn file anyway.", "Dupicate values detected",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                     return;
