@@ -77,7 +77,7 @@ namespace iTaxClient
             this.dgvcEntryIndex.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
             this.dgvcEntryIndex.HeaderText = "#";
             this.dgvcEntryIndex.MinimumWidth = 26;
-            this.dgvcEntryIndex.Name = "dgvcInvNum";
+            this.dgvcEntryIndex.Name = "dgvcEntryIndex";
             this.dgvcEntryIndex.ReadOnly = true;
             this.dgvcEntryIndex.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
             // 
@@ -218,7 +218,7 @@ namespace iTaxClient
             base.Controls.Add(dgvPCN);
             base.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
             base.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            this.MinimumSize = new System.Drawing.Size(400, 160 + 70);
+            this.MinimumSize = new System.Drawing.Size(400, 230);
             base.Name = "PCNFileEditor";
             this.Text = "PCN874";
             ((System.ComponentModel.ISupportInitialize)(this.dgvPCN)).EndInit();
