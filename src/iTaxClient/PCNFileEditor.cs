@@ -178,6 +178,7 @@ public partial class PCNFileEditor : Form
     {
         foreach (Control x in Controls) x.Enabled = false;
         // Show a dialog to select the pcn file and an optional csv file with additional pcn data.        
+        loadFilesDialog.DialogResult = DialogResult.None;
         if (loadFilesDialog.ShowDialog() == DialogResult.OK)
         {
             try

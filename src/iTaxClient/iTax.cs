@@ -243,6 +243,7 @@ namespace iTaxClient
 
 		private void tsmiSettings_Click(object sender, EventArgs e)
 		{
+			settings.DialogResult = DialogResult.None;
 			if (settings.ShowDialog() == DialogResult.OK)
 			{
 				LoadUserApps();
@@ -270,6 +271,7 @@ namespace iTaxClient
 			{
 				checkConfNum.Fill(string.Empty, vatNumber, string.Empty);
 			}
+			checkConfNum.DialogResult = DialogResult.None;
 
 			if (checkConfNum.ShowDialog() == DialogResult.OK)
 			{
@@ -361,6 +363,7 @@ namespace iTaxClient
 				}
 
 				importExportWindow.NewToken = string.Empty;
+				importExportWindow.DialogResult = DialogResult.None;
 
 				if (importExportWindow.ShowDialog() == DialogResult.OK)
 				{

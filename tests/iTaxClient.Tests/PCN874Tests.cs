@@ -84,5 +84,37 @@ namespace iTaxClient.Tests
             Assert.Equal("", grid[6, 2].Value);
             Assert.Equal(new[] { "T0", "T777", "T0" }, pcn.Transactions.Select(t => t.Type + t.ConfirmationNumber));
         }
+
+        [Fact]
+        public void ClosingTheLoadDialogFromItsFrameAfterALoadKeepsTheTypedNumbers()
+        {
+            using var editor = new PCNFileEditor();
+            editor.Show();
+            var file = Path.GetTempFileName();
+            File.WriteAllLines(file, new[] { "O514000001202611", PCNFileTests.Line("T", "520000003", 5003), "X514000001" });
+            var dialog = (PCNLoadFilesWindow)typeof(PCNFileEditor).GetField("loadFilesDialog", BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(editor);
+            dialog.Controls["txtPCNFilePath"].Text = file;
+            var grid = (DataGridView)editor.Controls["dgvPCN"];
+            var load = (Button)editor.Controls["btnLoadPCN"];
+            var close = false; // the dialog is OK'd the first time and closed from its frame the second; every message is closed
+            using var timer = new System.Windows.Forms.Timer { Interval = 100, Enabled = true };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    if (form == dialog && !close) dialog.DialogResult = DialogResult.OK; else form.Close();
+            };
+            void Load()
+            {
+                load.PerformClick();
+                while (!load.Enabled) Application.DoEvents();
+            }
+
+            Load();
+            grid[6, 0].Value = "300000003";
+            close = true;
+            Load();
+
+            Assert.Equal("300000003", grid[6, 0].Value);
+        }
     }
 }
