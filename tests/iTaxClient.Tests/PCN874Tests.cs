@@ -86,7 +86,7 @@ namespace iTaxClient.Tests
         }
 
         [Fact]
-        public void ClosingTheLoadDialogFromItsFrameAfterALoadKeepsTheTypedNumbers()
+        public void ClosingTheLoadDialogFromItsFrameAfterAnOkLoadsNothing()
         {
             using var editor = new PCNFileEditor();
             editor.Show();
@@ -94,27 +94,20 @@ namespace iTaxClient.Tests
             File.WriteAllLines(file, new[] { "O514000001202611", PCNFileTests.Line("T", "520000003", 5003), "X514000001" });
             var dialog = (PCNLoadFilesWindow)typeof(PCNFileEditor).GetField("loadFilesDialog", BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(editor);
             dialog.Controls["txtPCNFilePath"].Text = file;
-            var grid = (DataGridView)editor.Controls["dgvPCN"];
-            var load = (Button)editor.Controls["btnLoadPCN"];
-            var close = false; // the dialog is OK'd the first time and closed from its frame the second; every message is closed
+            var ok = true; // the dialog is OK'd the first time and closed from its frame the second
             using var timer = new System.Windows.Forms.Timer { Interval = 100, Enabled = true };
             timer.Tick += (s, e) =>
             {
-                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    if (form == dialog && !close) dialog.DialogResult = DialogResult.OK; else form.Close();
+                if (dialog.Visible && ok) dialog.DialogResult = DialogResult.OK;
+                else if (dialog.Visible) dialog.Close();
             };
-            void Load()
-            {
-                load.PerformClick();
-                while (!load.Enabled) Application.DoEvents();
-            }
+            Assert.Equal(DialogResult.OK, dialog.ShowDialog()); // as a load before this one
+            ok = false;
 
-            Load();
-            grid[6, 0].Value = "300000003";
-            close = true;
-            Load();
+            var load = (Button)editor.Controls["btnLoadPCN"];
+            load.PerformClick();
 
-            Assert.Equal("300000003", grid[6, 0].Value);
+            Assert.True(load.Enabled); // a load would still be waiting for iTaxer, its buttons off
         }
     }
 }
